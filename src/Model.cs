@@ -85,6 +85,9 @@ namespace Statphys_project
             // click.
             difficulty.SelectedIndex = 0;
             barSpeed.Value = 210;
+            // The canvas image is as large as the screen, so it covers the canvas at any window
+            // size.
+            pictureBox1.Image = new Bitmap(SystemInformation.VirtualScreen.Width, SystemInformation.VirtualScreen.Height);
             // Picks a random hidden rule from 0 to 7 at start-up.
             method = random.Next(METHOD_COUNT);
         }
@@ -150,15 +153,13 @@ namespace Statphys_project
 
         private void ClearPictureBox()
         {
-            // Drawing through CreateGraphics is not kept by the control, so filling with BackColor
-            // is enough to erase everything drawn so far.
-            Graphics g = pictureBox1.CreateGraphics();
-            g.Clear(pictureBox1.BackColor);
+            // Filling the screen and the canvas image with BackColor erases everything drawn so
+            // far.
+            PaintCanvas(g => g.Clear(pictureBox1.BackColor));
             pointsDrawn = 0;
             // Emptying ppoints matters as much as the pixels, because spacing, clustering, walk
             // and reveal all read this list.
             ppoints.Clear();
-            g.Dispose();
         }
 
         private void NewMethod()
@@ -301,7 +302,7 @@ namespace Statphys_project
                     {
                         // The walk continues from the last stored point; on an empty list it
                         // starts from a random spot on the canvas.
-                        Point last = ppoints.LastOrDefault(new Point(random.Next(pictureBox1.Width), random.Next(pictureBox1.Height)));
+                        Point last = ppoints.Count > 0 ? ppoints.Last() : new Point(random.Next(pictureBox1.Width), random.Next(pictureBox1.Height));
                         do
                         {
                             int dx = random.Next(-pictureBox1.Width, pictureBox1.Width);
@@ -340,6 +341,22 @@ namespace Statphys_project
         }
 
         /// <summary>
+        /// Draws on the screen at once and on the canvas image too; the control repaints from that
+        /// image, so points and overlays stay when a dialog disables the form or a window covers it.
+        /// </summary>
+        private void PaintCanvas(Action<Graphics> draw)
+        {
+            using (Graphics g = pictureBox1.CreateGraphics())
+            {
+                draw(g);
+            }
+            using (Graphics g = Graphics.FromImage(pictureBox1.Image))
+            {
+                draw(g);
+            }
+        }
+
+        /// <summary>
         /// Called from the worker thread; Invoke re-enters on the UI thread and waits there, so
         /// points are drawn in order.
         /// </summary>
@@ -350,11 +367,11 @@ namespace Statphys_project
                 Invoke(new Action(() => DrawPoint(x, y, brush)));
                 return;
             }
-            using (Graphics g = pictureBox1.CreateGraphics())
+            PaintCanvas(g =>
             {
                 // A 10-pixel dot centred on (x, y).
                 g.FillEllipse(brush, x - 5, y - 5, 10, 10);
-            }
+            });
         }
 
         private void DrawLine(Point pt1, Point pt2)
@@ -364,10 +381,10 @@ namespace Statphys_project
                 Invoke(new Action(() => DrawLine(pt1, pt2)));
                 return;
             }
-            using (Graphics g = pictureBox1.CreateGraphics())
+            PaintCanvas(g =>
             {
                 g.DrawLine(new Pen(Color.Green, 2), pt1, pt2);
-            }
+            });
         }
 
         private void DrawCircle(Point pt, int R)
@@ -377,12 +394,12 @@ namespace Statphys_project
                 Invoke(new Action(() => DrawCircle(pt, R)));
                 return;
             }
-            using (Graphics g = pictureBox1.CreateGraphics())
+            PaintCanvas(g =>
             {
                 // The bounding box is offset by R from the centre, so the ellipse is a circle of
                 // radius R around pt.
                 g.DrawEllipse(new Pen(Color.Blue, 4), pt.X - R, pt.Y - R, 2 * R, 2 * R);
-            }
+            });
         }
 
         private void DrawTriangle(Point pt1, Point pt2, Point pt3)
@@ -392,11 +409,11 @@ namespace Statphys_project
                 Invoke(new Action(() => DrawTriangle(pt1, pt2, pt3)));
                 return;
             }
-            using (Graphics g = pictureBox1.CreateGraphics())
+            PaintCanvas(g =>
             {
                 Point[] trianglePoints = { pt1, pt2, pt3 };
                 g.DrawPolygon(new Pen(Color.Blue, 4), trianglePoints);
-            }
+            });
         }
 
         /// <summary>
