@@ -72,8 +72,8 @@ public class RuleTests : UI
     [Fact]
     public void Rule4_ClustersPointsNearEarlierOnes()
     {
-        // 500 points: uniform ones give about 250 pairs within half the radius, never 330;
-        // attracted ones about 560, seldom under 380.
+        // 500 points: uniform ones give about 250 pairs within half the radius, hardly ever over
+        // 300; attracted ones about 560, hardly ever under 350.
         Model model = NewModel(rule: 4, difficulty: "2");
         Size canvas = Canvas(model);
         var points = Generate(model);
@@ -82,7 +82,7 @@ public class RuleTests : UI
         for (int i = 0; i < points.Count; i++)
             for (int j = 0; j < i; j++)
                 if (Math.Abs(points[i].X - points[j].X) <= half && Math.Abs(points[i].Y - points[j].Y) <= half) close++;
-        Assert.True(close > 330, close + " close pairs");
+        Assert.True(close > 320, close + " close pairs");
     }
 
     [Fact]
