@@ -77,7 +77,8 @@ public abstract class UI : IDisposable
     }
 
     /// <summary>
-    /// Clicks Show rule and returns the text of the message it shows, closing the message box.
+    /// Clicks Show rule and returns the text of the message it shows, closing the message box;
+    /// Mono's message box is a form that keeps its text in msgbox_text.
     /// </summary>
     protected static string ShowRule(Model model)
     {
