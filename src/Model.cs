@@ -38,6 +38,10 @@ namespace Statphys_project
         int METHOD_COUNT = 8;
         CancellationTokenSource cancellationTokenSource;
         /// <summary>
+        /// The latest run of DrawPointsAsync; StopDrawingAsync waits for it to end.
+        /// </summary>
+        Task drawTask = Task.CompletedTask;
+        /// <summary>
         /// Every point placed since the last clear, in placement order; the rule with index 6 and
         /// the reveal overlays depend on that order.
         /// </summary>
@@ -92,20 +96,24 @@ namespace Statphys_project
             method = random.Next(METHOD_COUNT);
         }
 
-        private void btnGeneratePoints_Click(object sender, EventArgs e)
+        private async void btnGeneratePoints_Click(object sender, EventArgs e)
         {
             if (difficulty.SelectedItem == null)
             {
                 MessageBox.Show("Пожалуйста, выберите уровень сложности");
                 return;
             }
+            // A run still drawing ends first, so two workers never share ppoints and pointsDrawn.
+            await StopDrawingAsync();
 
             // The string key must match the combo box items "1" to "3" exactly, or the dictionary
             // lookup throws.
             numberOfPoints = diffToPoints[Tuple.Create(difficulty.SelectedItem.ToString() ?? "1", method)];
             // A new token source for each run, so Stop only cancels the most recent run.
             cancellationTokenSource = new CancellationTokenSource();
-            DrawPointsAsync(cancellationTokenSource.Token);
+            drawTask = DrawPointsAsync(cancellationTokenSource.Token);
+            // Awaited so that an exception from the worker reaches the UI thread.
+            await drawTask;
         }
 
         private void btnStop_Click(object sender, EventArgs e)
@@ -114,30 +122,33 @@ namespace Statphys_project
             cancellationTokenSource?.Cancel();
         }
 
-        private void btnClear_Click(object sender, EventArgs e)
+        private async void btnClear_Click(object sender, EventArgs e)
         {
+            await StopDrawingAsync();
             ClearPictureBox();
             pointsDrawn = 0;
         }
 
         /// <summary>
-        /// Clears first so points from the old rule do not mix with the new one.
+        /// Stops the run and clears first so points from the old rule do not mix with the new one.
         /// </summary>
-        private void btnChangeMethod_Click(object sender, EventArgs e)
+        private async void btnChangeMethod_Click(object sender, EventArgs e)
         {
+            await StopDrawingAsync();
             ClearPictureBox();
             NewMethod();
         }
 
-        private void pickMethodButton_Click(object sender, EventArgs e)
+        private async void pickMethodButton_Click(object sender, EventArgs e)
         {
             using (var form = new MethodSelectionForm())
             {
                 var result = form.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    // The rule is replaced only when the dialog returns OK; points already on the
-                    // canvas stay.
+                    // The rule is replaced only when the dialog returns OK, after the run ends;
+                    // points already on the canvas stay.
+                    await StopDrawingAsync();
                     method = form.SelectedMethod;
                 }
             }
@@ -160,6 +171,21 @@ namespace Statphys_project
             // Emptying ppoints matters as much as the pixels, because spacing, clustering, walk
             // and reveal all read this list.
             ppoints.Clear();
+        }
+
+        /// <summary>
+        /// Cancels the run still drawing and waits for its worker to end, so the UI thread can
+        /// clear or read ppoints and change the rule; it loops in case another click started a
+        /// new run meanwhile.
+        /// </summary>
+        private async Task StopDrawingAsync()
+        {
+            while (!drawTask.IsCompleted)
+            {
+                cancellationTokenSource.Cancel();
+                // WhenAny waits without rethrowing; Generate's own await reports a fault.
+                await Task.WhenAny(drawTask);
+            }
         }
 
         private void NewMethod()
@@ -383,7 +409,10 @@ namespace Statphys_project
             }
             PaintCanvas(g =>
             {
-                g.DrawLine(new Pen(Color.Green, 2), pt1, pt2);
+                using (Pen pen = new Pen(Color.Green, 2))
+                {
+                    g.DrawLine(pen, pt1, pt2);
+                }
             });
         }
 
@@ -398,7 +427,10 @@ namespace Statphys_project
             {
                 // The bounding box is offset by R from the centre, so the ellipse is a circle of
                 // radius R around pt.
-                g.DrawEllipse(new Pen(Color.Blue, 4), pt.X - R, pt.Y - R, 2 * R, 2 * R);
+                using (Pen pen = new Pen(Color.Blue, 4))
+                {
+                    g.DrawEllipse(pen, pt.X - R, pt.Y - R, 2 * R, 2 * R);
+                }
             });
         }
 
@@ -412,7 +444,10 @@ namespace Statphys_project
             PaintCanvas(g =>
             {
                 Point[] trianglePoints = { pt1, pt2, pt3 };
-                g.DrawPolygon(new Pen(Color.Blue, 4), trianglePoints);
+                using (Pen pen = new Pen(Color.Blue, 4))
+                {
+                    g.DrawPolygon(pen, trianglePoints);
+                }
             });
         }
 
@@ -449,8 +484,15 @@ namespace Statphys_project
         /// Reveals the current rule: draws an overlay on the canvas where there is one, then shows
         /// a message naming the rule.
         /// </summary>
-        private void btnShowMethod_Click(object sender, EventArgs e)
+        private async void btnShowMethod_Click(object sender, EventArgs e)
         {
+            await StopDrawingAsync();
+            // Before the first Generate the lattice and spacing rules take the count Generate
+            // would use.
+            if (numberOfPoints == 0)
+            {
+                numberOfPoints = diffToPoints[Tuple.Create(difficulty.SelectedItem.ToString() ?? "1", method)];
+            }
             if (method == 0)
             {
                 MessageBox.Show("Псевдослучайная генерация точек");

@@ -41,6 +41,8 @@ public class JobTests : UI
     public void Stop_EndsTheRun_GenerateResumesUpToTheSameTotal_ThenAddsNothing()
     {
         Model model = NewModel(rule: 0);
+        // Generate pressed again during a run takes the run over, so Stop still ends all drawing.
+        Click(model, "btnGeneratePoints");
         Click(model, "btnGeneratePoints");
         PumpUntil(() => Drawn(model) >= 5);
         Click(model, "btnStop");
@@ -64,6 +66,12 @@ public class JobTests : UI
         Assert.Empty(Points(model));
         Assert.Equal(0, Drawn(model));
         Assert.All(points, p => Assert.NotEqual(Color.Black.ToArgb(), Pixel(model, p).ToArgb()));
+        // Clear during a run ends it, so no point comes after.
+        Click(model, "btnGeneratePoints");
+        PumpUntil(() => Drawn(model) >= 5);
+        Click(model, "btnClear");
+        Pump(200);
+        Assert.Empty(Points(model));
     }
 
     [Fact]
@@ -85,6 +93,7 @@ public class JobTests : UI
     [Fact]
     public void ShowRule_DrawsTheRingsAndNamesTheRule()
     {
+        Assert.Equal("Точки находятся в вершинах равносторонних треугольников", ShowRule(NewModel(rule: 1)));
         Model model = NewModel(rule: 7, difficulty: "3");
         Generate(model);
         Assert.Equal("Точки находятся на концентрических окружностях", ShowRule(model));

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Statphys_project;
 using Xunit;
@@ -110,12 +111,12 @@ public abstract class UI : IDisposable
     protected static List<Point> Points(Model model) => Field<List<Point>>(model, "ppoints");
 
     /// <summary>
-    /// Clicks Generate and waits for the full run.
+    /// Clicks Generate and waits for the full run to end.
     /// </summary>
     protected static List<Point> Generate(Model model)
     {
         Click(model, "btnGeneratePoints");
-        PumpUntil(() => Drawn(model) >= Field<int>(model, "numberOfPoints"));
+        PumpUntil(() => Field<Task>(model, "drawTask").IsCompleted);
         return Points(model).ToList();
     }
 
