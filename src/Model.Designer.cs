@@ -15,7 +15,7 @@ namespace Statphys_project
 
         private void InitializeComponent()
         {
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnBack = new System.Windows.Forms.Button();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.btnGeneratePoints = new System.Windows.Forms.Button();
             this.btnStop = new System.Windows.Forms.Button();
@@ -37,17 +37,17 @@ namespace Statphys_project
             ((System.ComponentModel.ISupportInitialize)(this.barSpeed)).BeginInit();
             this.SuspendLayout();
             // 
-            // button1
+            // btnBack
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.button1.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
-            this.button1.Location = new System.Drawing.Point(20, 750);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(250, 90);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "Назад";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnBack.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnBack.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
+            this.btnBack.Location = new System.Drawing.Point(20, 750);
+            this.btnBack.Name = "btnBack";
+            this.btnBack.Size = new System.Drawing.Size(250, 90);
+            this.btnBack.TabIndex = 0;
+            this.btnBack.Text = "Назад";
+            this.btnBack.UseVisualStyleBackColor = true;
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
             // 
             // pictureBox1
             // 
@@ -256,7 +256,7 @@ namespace Statphys_project
             this.Controls.Add(this.btnStop);
             this.Controls.Add(this.btnGeneratePoints);
             this.Controls.Add(this.pictureBox1);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnBack);
             this.Name = "Model";
             this.Text = "Модель";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Model_FormClosed);
@@ -266,7 +266,7 @@ namespace Statphys_project
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnBack;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Button btnGeneratePoints;
         private System.Windows.Forms.Button btnStop;

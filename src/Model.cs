@@ -154,7 +154,7 @@ namespace Statphys_project
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnBack_Click(object sender, EventArgs e)
         {
             Home form2 = new Home();
             // The form is hidden rather than closed, so this instance and its state stay alive.

@@ -122,7 +122,7 @@ public class JobTests : UI
     public void Back_HidesTheModelAndShowsAHome()
     {
         Model model = NewModel();
-        Click(model, "button1");
+        Click(model, "btnBack");
         Assert.False(model.Visible);
         Assert.Single(Open<Home>());
     }
@@ -140,7 +140,7 @@ public class JobTests : UI
                 Model model = Open<Model>().Single();
                 if (closeHome)
                 {
-                    Click(model, "button1");
+                    Click(model, "btnBack");
                     Open<Home>().Single().Close();
                 }
                 else
