@@ -16,9 +16,9 @@ namespace Statphys_project
 
         private void btnStart_Click(object sender, EventArgs e)
         {
-            Model form1 = new Model();
+            Model model = new Model();
             this.Hide();
-            form1.Show();
+            model.Show();
         }
 
         /// <summary>

@@ -156,10 +156,10 @@ namespace Statphys_project
 
         private void btnBack_Click(object sender, EventArgs e)
         {
-            Home form2 = new Home();
+            Home home = new Home();
             // The form is hidden rather than closed, so this instance and its state stay alive.
             this.Hide();
-            form2.Show();
+            home.Show();
         }
 
         private void ClearPictureBox()
