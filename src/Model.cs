@@ -304,9 +304,9 @@ namespace Statphys_project
                         int R = (int)Math.Sqrt(pictureBox1.Width * pictureBox1.Height / numberOfPoints);
                         if (random.Next(0, 100) < p && ppoints.Count != 0)
                         {
-                            var lastPoint = ppoints[random.Next(0, ppoints.Count)];
-                            x = lastPoint.X + random.Next(-R, R + 1);
-                            y = lastPoint.Y + random.Next(-R, R + 1);
+                            var randomPoint = ppoints[random.Next(0, ppoints.Count)];
+                            x = randomPoint.X + random.Next(-R, R + 1);
+                            y = randomPoint.Y + random.Next(-R, R + 1);
                         }
                         else
                         {
